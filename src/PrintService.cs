@@ -28,11 +28,11 @@ namespace PrintSwDocument
                 // A new PrintDocument starts on the system default printer, so the list begins
                 // with it. The Contains check keeps it from showing up twice.
                 printerList.Add(printDoc.PrinterSettings.PrinterName);
-                foreach (string pk in PrinterSettings.InstalledPrinters)
+                foreach (string printerName in PrinterSettings.InstalledPrinters)
                 {
-                    if (!printerList.Contains(pk))
+                    if (!printerList.Contains(printerName))
                     {
-                        printerList.Add(pk);
+                        printerList.Add(printerName);
                     }
                 }
                 return printerList;
