@@ -60,15 +60,15 @@ namespace PrintSwDocument
 
         public List<String> GetPaperSourceNames(String printerName)
         {
-            List<String> paperSources = new List<String>();
+            List<String> paperSourceNames = new List<String>();
 
             printDoc.PrinterSettings.PrinterName = printerName;
             
             foreach (PaperSource ps in printDoc.PrinterSettings.PaperSources)
             {
-                paperSources.Add(ps.SourceName);
+                paperSourceNames.Add(ps.SourceName);
             }
-            return paperSources;
+            return paperSourceNames;
         }
 
         public static int GetRawKind(String printerName,String paperSource)
